@@ -1,4 +1,5 @@
 using System;
+using System.IdentityModel.Tokens.Jwt;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using Xunit;
@@ -29,6 +30,7 @@ namespace Sage.CloudID.OAuthClient.WinForms.Tests
     {
       var result = OnMessageLoop(() => factory.CreateClientInstance().LoginAsync());
       Assert.False(result.IsError, result.Error);
+      Assert.Contains("example", new JwtSecurityTokenHandler().ReadJwtToken(result.IdentityToken).Audiences);
       return result.User.FindFirst("sub").Value;
     }
 
