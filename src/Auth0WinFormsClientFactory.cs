@@ -39,14 +39,13 @@ namespace Sage.CloudID.OAuthClient.WinForms
     /// <returns>The new client.</returns>
     public override IAuth0Client CreateClientInstance()
     {
-      var client = new Auth0Client(new Auth0ClientOptions()
+      return new Auth0Client(new Auth0ClientOptions()
       {
         Domain = Domain,
         ClientId = ClientID,
         Scope = Scope,
         Browser = Browser
       });
-      return client;
     }
   }
 }
